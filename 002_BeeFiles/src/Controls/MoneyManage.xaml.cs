@@ -1,0 +1,71 @@
+using System;
+
+namespace BeeFiles.Controls
+{
+    public partial class MoneyManage : System.Windows.Controls.UserControl
+    {
+        public MoneyManage()
+        {
+            this.InitializeComponent();
+        }
+        private DALProxy proxy = new DALProxy();
+        private int moneyid;
+
+        /// <summary>
+        /// 初始化
+        /// </summary>
+        private void dataGrid1_Loaded(object sender, System.Windows.RoutedEventArgs e)
+        {
+            this.dg_moneymanage.ItemsSource = proxy.GetAllMInfor();
+        }
+        /// <summary>
+        /// 显示选中的贷款记录
+        /// </summary>
+        private void dg_moneymanage_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        { 
+            Microsoft.Windows.Controls.DataGrid dg = sender as Microsoft.Windows.Controls.DataGrid;
+            // SelectedValuePath is MoneyID, so SelectedValue is the loan's id; when the selection
+            // is cleared, as after the grid is reloaded, it is null and converts to 0.
+            moneyid = Convert.ToInt32(dg.SelectedValue);
+            BeeDAL.Money m = proxy.GetSMoneyInfo(moneyid);
+            this.tb_cid.Content = m.CustomerID.ToString();
+            this.tb_money.Text = m.MoneyNum.ToString();
+            this.tb_rent.Text = m.Rent.ToString();
+            this.dp_lend.Text = m.DateLend.ToString();
+            this.dp_back.Text = m.DateBack.ToString();
+            // Overwrites the id with the one the loaded record carries, so the later update
+            // targets the record actually shown.
+            moneyid = m.MoneyID;
+        }
+        /// <summary>
+        /// 更新
+        /// </summary>
+        private void Button_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            DateTime? dtlend = this.dp_lend.SelectedDate;
+            DateTime? dtback = this.dp_back.SelectedDate;
+            // A comparison of nullable dates is false when either is null, so a missing date
+            // passes this check and then fails at the casts below.
+            if(dtlend > dtback)
+            {
+                System.Windows.MessageBox.Show("还款日期早于贷款日期！");
+            }
+            else
+            {
+                int cid = int.Parse(this.tb_cid.Content.ToString().Trim());
+                decimal moneynum = Convert.ToDecimal(this.tb_money.Text.Trim());
+                decimal rent = decimal.Parse(this.tb_rent.Text.Trim());
+                DateTime lend = (DateTime)dtlend;
+                DateTime back = (DateTime)dtback;
+                // IsChecked is nullable; the cast assumes the box is never in its indeterminate
+                // state.
+                bool bck = (bool)this.ckBack.IsChecked;
+                proxy.UpdateMInfor(moneyid, cid, moneynum, lend, back, rent, bck);
+                proxy.AddOperLog(OperType.UpdateMoney, Program.SysID, "更新贷款记录：" + moneyid.ToString());
+                // Reloading the grid changes its selection and raises SelectionChanged again.
+                this.dg_moneymanage.ItemsSource = proxy.GetAllMInfor();
+                System.Windows.MessageBox.Show("更新成功！");
+            }
+        }
+    }
+}

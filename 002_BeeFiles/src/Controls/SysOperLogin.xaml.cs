@@ -1,0 +1,85 @@
+namespace BeeFiles.Controls
+{
+    using System;
+    using System.Windows;
+    using System.Windows.Controls;
+    using BeeDAL;
+
+    /// <summary>
+    /// SysOperLogin.xaml 的交互逻辑
+    /// </summary>
+    public partial class SysOperLogin : UserControl
+    {
+        DALProxy proxy = new DALProxy();
+        WeldaDexDataContext dc = new WeldaDexDataContext();
+        public SysOperLogin()
+        {
+            InitializeComponent();
+        }
+
+        private void dataGrid1_Loaded(object sender, RoutedEventArgs e)
+        {
+            dguser.ItemsSource = proxy.GetSysUsers();
+        }
+
+        private void btn_OK_Click(object sender, RoutedEventArgs e)
+        {
+            if (tb_Passw.Text != tb_RePass.Text)
+            {
+
+                MessageBox.Show("两次密码不一致");
+                return;
+            }
+            proxy.AddSysUser(tb_Name.Text, tb_Passw.Text, cb_Role.SelectedItem.ToString());
+            proxy.AddOperLog(OperType.AddSysUser, Program.SysID,"添加了"+ cb_Role.SelectedItem.ToString()+tb_Name.Text);
+
+        }
+
+        private void btn_Cancel_Click(object sender, RoutedEventArgs e)
+        {
+            tb_Name.Text = "";
+            tb_Passw.Text = "";
+            tb_RePass.Text = "";
+        }
+
+        private void btn_OK1_Click(object sender, RoutedEventArgs e)
+        {
+            BeeDAL.MySysUsers pp = proxy.GetSSysUser(Convert.ToInt32(lb_id.Content));
+            pp.MySysUserName = tb_Name1.Text;
+            pp.Password = tb_Passw1.Visibility == Visibility.Visible ? tb_Passw1.Text : pp.Password;
+            pp.Roles = cb_Role1.SelectedItem.ToString();
+
+            dc.SubmitChanges();
+            proxy.AddOperLog(OperType.EditSysUser, Program.SysID, "更新了" + cb_Role1.SelectedItem.ToString() + tb_Name1.Text);
+
+        }
+
+        private void dguser_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            Microsoft.Windows.Controls.DataGrid dg = sender as Microsoft.Windows.Controls.DataGrid;
+            int a = Convert.ToInt32(dg.SelectedValue);
+            BeeDAL.MySysUsers mm = proxy.GetSSysUser(a);
+            lb_id.Content = mm.MySysUserID.ToString();
+            tb_Name1.Text = mm.MySysUserName.Trim();
+            int index = 0;
+            if (mm.Roles == "超级管理员")
+            {
+                index = 0;
+            }
+            else if (mm.Roles == "中级管理员")
+            {
+                index = 1;
+            }
+            else
+            {
+                index = 2;
+            }
+            cb_Role1.SelectedIndex = index;
+        }
+
+        private void btn_pas_Click(object sender, RoutedEventArgs e)
+        {
+            tb_Passw1.Visibility = Visibility.Visible;
+        }
+    }
+}
