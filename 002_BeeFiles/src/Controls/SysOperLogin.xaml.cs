@@ -11,7 +11,7 @@ namespace BeeFiles.Controls
     public partial class SysOperLogin : UserControl
     {
         DALProxy proxy = new DALProxy();
-        WeldaDexDataContext dc = new WeldaDexDataContext();
+        BeeFileLTDDataContext dc = new BeeFileLTDDataContext();
         public SysOperLogin()
         {
             InitializeComponent();
