@@ -68,6 +68,13 @@ namespace BeeFiles
         {
             return dc.MySysUsers.Single(r => r.MySysUserName == admin).Roles;
         }
+        /// <summary>
+        /// 提交对已取出的资料（如 GetSSysUser 返回的用户）所做的修改
+        /// </summary>
+        public void SubmitChanges()
+        {
+            dc.SubmitChanges();
+        }
         #endregion
         #region 客户信息维护
         /// <summary>

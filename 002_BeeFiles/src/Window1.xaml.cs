@@ -121,7 +121,7 @@ namespace BeeFiles
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             //按当前用户级别显示操作权限
-            if (Program.Role == "高级管理员")
+            if (Program.Role == "超级管理员")
             {
                 //显示全部菜单
             }

@@ -25,16 +25,16 @@ namespace BeeFiles.Controls
         { 
             Microsoft.Windows.Controls.DataGrid dg = sender as Microsoft.Windows.Controls.DataGrid;
             // SelectedValuePath is MoneyID, so SelectedValue is the loan's id; when the selection
-            // is cleared, as after the grid is reloaded, it is null and converts to 0.
-            moneyid = Convert.ToInt32(dg.SelectedValue);
-            BeeDAL.Money m = proxy.GetSMoneyInfo(moneyid);
+            // is cleared, as after the grid is reloaded, it is null, no loan comes back and the
+            // fields are left as they are.
+            BeeDAL.Money m = proxy.GetSMoneyInfo(Convert.ToInt32(dg.SelectedValue));
+            if (m == null) return;
             this.tb_cid.Content = m.CustomerID.ToString();
             this.tb_money.Text = m.MoneyNum.ToString();
             this.tb_rent.Text = m.Rent.ToString();
             this.dp_lend.Text = m.DateLend.ToString();
             this.dp_back.Text = m.DateBack.ToString();
-            // Overwrites the id with the one the loaded record carries, so the later update
-            // targets the record actually shown.
+            // Keeps the id of the record shown, so the later update targets it.
             moneyid = m.MoneyID;
         }
         /// <summary>

@@ -11,7 +11,6 @@ namespace BeeFiles.Controls
     public partial class SysOperLogin : UserControl
     {
         DALProxy proxy = new DALProxy();
-        BeeFileLTDDataContext dc = new BeeFileLTDDataContext();
         public SysOperLogin()
         {
             InitializeComponent();
@@ -49,7 +48,7 @@ namespace BeeFiles.Controls
             pp.Password = tb_Passw1.Visibility == Visibility.Visible ? tb_Passw1.Text : pp.Password;
             pp.Roles = cb_Role1.SelectedItem.ToString();
 
-            dc.SubmitChanges();
+            proxy.SubmitChanges();
             proxy.AddOperLog(OperType.EditSysUser, Program.SysID, "更新了" + cb_Role1.SelectedItem.ToString() + tb_Name1.Text);
 
         }
