@@ -48,6 +48,13 @@ namespace BeeDatasets.BeeDataSetTableAdapters
     /// </summary>
     public abstract class BeeTableAdapter
     {
+        /// <summary>
+        /// 未还贷款及其客户的姓名与电话（逾期与近期到期两个统计共用）
+        /// </summary>
+        protected const string UnpaidLoansText =
+            "SELECT m.MoneyID, c.CustomerName, c.Tel, c.Phone, m.MoneyNum, m.Rent, m.DateLend, m.DateBack " +
+            "FROM dbo.Money m JOIN dbo.Customers c ON c.CustomerID = m.CustomerID WHERE m.HasBack = 0 ";
+
         private readonly string selectText;
 
         protected BeeTableAdapter(string selectText)
@@ -107,9 +114,7 @@ namespace BeeDatasets.BeeDataSetTableAdapters
     public class MoneyOutTableAdapter : BeeTableAdapter
     {
         public MoneyOutTableAdapter()
-            : base("SELECT m.MoneyID, c.CustomerName, c.Tel, c.Phone, m.MoneyNum, m.Rent, m.DateLend, m.DateBack " +
-                   "FROM dbo.Money m JOIN dbo.Customers c ON c.CustomerID = m.CustomerID " +
-                   "WHERE m.HasBack = 0 AND m.DateBack < @today ORDER BY m.DateBack")
+            : base(UnpaidLoansText + "AND m.DateBack < @today ORDER BY m.DateBack")
         {
         }
 
@@ -125,9 +130,7 @@ namespace BeeDatasets.BeeDataSetTableAdapters
     public class MoneyNearTableAdapter : BeeTableAdapter
     {
         public MoneyNearTableAdapter()
-            : base("SELECT m.MoneyID, c.CustomerName, c.Tel, c.Phone, m.MoneyNum, m.Rent, m.DateLend, m.DateBack " +
-                   "FROM dbo.Money m JOIN dbo.Customers c ON c.CustomerID = m.CustomerID " +
-                   "WHERE m.HasBack = 0 AND m.DateBack >= @today AND m.DateBack <= DATEADD(day, @days, @today) ORDER BY m.DateBack")
+            : base(UnpaidLoansText + "AND m.DateBack >= @today AND m.DateBack <= DATEADD(day, @days, @today) ORDER BY m.DateBack")
         {
         }
 
