@@ -44,9 +44,12 @@ namespace BeeFiles.Controls
         {
             DateTime? dtlend = this.dp_lend.SelectedDate;
             DateTime? dtback = this.dp_back.SelectedDate;
-            // A comparison of nullable dates is false when either is null, so a missing date
-            // passes this check and then fails at the casts below.
-            if(dtlend > dtback)
+            // A missing date is bad input: nothing is updated. Both set, the order is checked.
+            if (dtlend == null || dtback == null)
+            {
+                System.Windows.MessageBox.Show("输入数据格式不正确！");
+            }
+            else if(dtlend > dtback)
             {
                 System.Windows.MessageBox.Show("还款日期早于贷款日期！");
             }
