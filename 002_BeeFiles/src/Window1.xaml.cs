@@ -303,7 +303,10 @@ namespace BeeFiles
                     SysParametersForStorage ncl = (SysParametersForStorage)serializer.Deserialize(destination);
                     SysParameters.NearDays = ncl.NearDays;//从文件中检索系统参数
                 }
+                else
+                    SysParameters.NearDays = 30;//文件为空（上次只创建了文件）时同样赋初值
             }
+            stor.Dispose();
         }
     }
 }

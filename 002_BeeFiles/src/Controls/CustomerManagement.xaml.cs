@@ -41,6 +41,7 @@ namespace BeeFiles.Controls
         private void dataGrid1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             Microsoft.Windows.Controls.DataGrid dg = sender as Microsoft.Windows.Controls.DataGrid;
+            if (dg.SelectedValue == null) return;//重新加载列表后选中项被清空
             int a = Convert.ToInt32(dg.SelectedValue);
             BeeDAL.Customers cc = proxy.GetSCustomer(a);
             lb_no.Content = cc.CustomerID.ToString();

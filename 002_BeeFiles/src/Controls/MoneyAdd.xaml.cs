@@ -39,9 +39,9 @@ namespace BeeFiles.Controls
                 this.Clear();
                 MessageBox.Show("新增贷款成功！");
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("输入数据格式不正确！");
+                MessageBox.Show(ex is FormatException || ex is OverflowException ? "输入数据格式不正确！" : ex.Message);
 
             }
         }

@@ -44,7 +44,10 @@ namespace BeeFiles.Controls
         {
             DateTime? dtlend = this.dp_lend.SelectedDate;
             DateTime? dtback = this.dp_back.SelectedDate;
-            // A missing date is bad input: nothing is updated. Both set, the order is checked.
+            int cid;
+            decimal moneynum, rent;
+            // A missing date, no loan picked or a non-numeric amount or rate is bad input: nothing
+            // is updated. Both dates set, their order is checked.
             if (dtlend == null || dtback == null)
             {
                 System.Windows.MessageBox.Show("输入数据格式不正确！");
@@ -53,11 +56,13 @@ namespace BeeFiles.Controls
             {
                 System.Windows.MessageBox.Show("还款日期早于贷款日期！");
             }
+            else if (!int.TryParse(Convert.ToString(this.tb_cid.Content).Trim(), out cid)
+                || !decimal.TryParse(this.tb_money.Text.Trim(), out moneynum) || !decimal.TryParse(this.tb_rent.Text.Trim(), out rent))
+            {
+                System.Windows.MessageBox.Show("输入数据格式不正确！");
+            }
             else
             {
-                int cid = int.Parse(this.tb_cid.Content.ToString().Trim());
-                decimal moneynum = Convert.ToDecimal(this.tb_money.Text.Trim());
-                decimal rent = decimal.Parse(this.tb_rent.Text.Trim());
                 DateTime lend = (DateTime)dtlend;
                 DateTime back = (DateTime)dtback;
                 // IsChecked is nullable; the cast assumes the box is never in its indeterminate

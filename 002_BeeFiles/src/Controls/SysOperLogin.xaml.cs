@@ -58,6 +58,7 @@ namespace BeeFiles.Controls
             Microsoft.Windows.Controls.DataGrid dg = sender as Microsoft.Windows.Controls.DataGrid;
             int a = Convert.ToInt32(dg.SelectedValue);
             BeeDAL.MySysUsers mm = proxy.GetSSysUser(a);
+            if (mm == null) return;//重新加载列表后选中项被清空
             lb_id.Content = mm.MySysUserID.ToString();
             tb_Name1.Text = mm.MySysUserName.Trim();
             int index = 0;

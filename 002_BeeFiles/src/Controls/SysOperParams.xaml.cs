@@ -33,7 +33,13 @@ namespace BeeFiles.Controls
         private void Serialize()
         {
             SysParametersForStorage sp = new SysParametersForStorage();
-            sp.NearDays = int.Parse(tb_DayNum.Text.Trim());
+            int days;
+            if (!int.TryParse(tb_DayNum.Text.Trim(), out days))
+            {
+                MessageBox.Show("输入数据格式不正确！");
+                return;
+            }
+            sp.NearDays = days;
             IsolatedStorageFile isoFile = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Domain
                      | IsolatedStorageScope.Assembly, null, null);               
            if (isoFile.GetFileNames(SysParameters.Isostoragefn).Length > 0)
@@ -47,6 +53,7 @@ namespace BeeFiles.Controls
             finally
             {
                 if (inStream != null) inStream.Dispose();
+                isoFile.Dispose();
             } 
 
 
