@@ -293,8 +293,6 @@ namespace BeeFiles
         {
             IsolatedStorageFile stor = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | 
                 IsolatedStorageScope.Domain | IsolatedStorageScope.Assembly, null, null);//得到文件存储区的当前用户、所在域和程序集/类型信息
-            if (stor.GetFileNames(SysParameters.Isostoragefn).Length == 0)//文件个数为0？
-                SysParameters.NearDays = 30;//对系统参数赋初值
             using (Stream destination = new IsolatedStorageFileStream(SysParameters.Isostoragefn, FileMode.OpenOrCreate, stor))
             {//如果文件存在则打开，否则创建新文件
                 if (destination != null && destination.Length > 0)
@@ -304,7 +302,7 @@ namespace BeeFiles
                     SysParameters.NearDays = ncl.NearDays;//从文件中检索系统参数
                 }
                 else
-                    SysParameters.NearDays = 30;//文件为空（上次只创建了文件）时同样赋初值
+                    SysParameters.NearDays = 30;//文件刚创建或为空时对系统参数赋初值
             }
             stor.Dispose();
         }
