@@ -1,6 +1,7 @@
 // Plain stand-in for the Sync Framework (Microsoft.Synchronization*, not served here): the types
-// and members that the program's local data cache classes (001_BeeFiles/src) set up. It holds
-// their configuration only; nothing in the program starts a synchronization.
+// and members that the program's local data cache classes (BeeFileCache.Designer.cs and
+// MoneySyncAdapter.Designer.cs) set up. It holds their configuration only; nothing in the program
+// starts a synchronization.
 using System.Collections.ObjectModel;
 using System.Data;
 
