@@ -394,8 +394,7 @@ namespace BeeFiles {
 
         #region Constructors
         public BeeFileCacheServerSyncProvider() {
-            string s = global::BeeFiles.Properties.Settings.Default.BeeFileConnectionString;
-            this.InitializeConnection(s);
+            this.InitializeConnection(global::BeeFiles.Properties.Settings.Default.BeeFileConnectionString);
             this.InitializeSyncAdapters();
             this.InitializeNewAnchorCommand();
         }

@@ -26,9 +26,9 @@ namespace BeeFiles {
             this.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateLend", global::System.Data.SqlDbType.Date));
             this.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@DateBack", global::System.Data.SqlDbType.Date));
             this.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Rent", global::System.Data.SqlDbType.Float));
-            global::System.Data.SqlClient.SqlParameter global_System_Data_SqlClient_SqlParameter = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
-            global_System_Data_SqlClient_SqlParameter.Direction = global::System.Data.ParameterDirection.Output;
-            this.InsertCommand.Parameters.Add(global_System_Data_SqlClient_SqlParameter);
+            global::System.Data.SqlClient.SqlParameter insertRowCountParameter = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
+            insertRowCountParameter.Direction = global::System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(insertRowCountParameter);
             this.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_last_received_anchor", global::System.Data.SqlDbType.BigInt));
             this.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this.DeleteCommand.CommandText = ";WITH CHANGE_TRACKING_CONTEXT (@sync_client_id_binary) DELETE dbo.Money FROM dbo" +
@@ -44,9 +44,9 @@ namespace BeeFiles {
             this.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@MoneyID", global::System.Data.SqlDbType.Int));
             this.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_force_write", global::System.Data.SqlDbType.Bit));
             this.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_last_received_anchor", global::System.Data.SqlDbType.BigInt));
-            global::System.Data.SqlClient.SqlParameter global_System_Data_SqlClient_SqlParameter1 = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
-            global_System_Data_SqlClient_SqlParameter1.Direction = global::System.Data.ParameterDirection.Output;
-            this.DeleteCommand.Parameters.Add(global_System_Data_SqlClient_SqlParameter1);
+            global::System.Data.SqlClient.SqlParameter deleteRowCountParameter = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
+            deleteRowCountParameter.Direction = global::System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(deleteRowCountParameter);
             this.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this.UpdateCommand.CommandText = ";WITH CHANGE_TRACKING_CONTEXT (@sync_client_id_binary) UPDATE dbo.Money SET [C" +
                 "ustomerID] = @CustomerID, [MoneyNum] = @MoneyNum, [DateLend] = @DateLend, [DateBa" +
@@ -68,9 +68,9 @@ namespace BeeFiles {
             this.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_force_write", global::System.Data.SqlDbType.Bit));
             this.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_last_received_anchor", global::System.Data.SqlDbType.BigInt));
             this.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_client_id_binary", global::System.Data.SqlDbType.VarBinary));
-            global::System.Data.SqlClient.SqlParameter global_System_Data_SqlClient_SqlParameter2 = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
-            global_System_Data_SqlClient_SqlParameter2.Direction = global::System.Data.ParameterDirection.Output;
-            this.UpdateCommand.Parameters.Add(global_System_Data_SqlClient_SqlParameter2);
+            global::System.Data.SqlClient.SqlParameter updateRowCountParameter = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
+            updateRowCountParameter.Direction = global::System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(updateRowCountParameter);
             this.SelectConflictDeletedRowsCommand = new global::System.Data.SqlClient.SqlCommand();
             this.SelectConflictDeletedRowsCommand.CommandText = "SELECT CT.[MoneyID], CT.SYS_CHANGE_CONTEXT, CT.SYS_CHANGE_VERSION FROM CHANGETABLE(C" +
                 "HANGES dbo.Money, @sync_last_received_anchor) CT WHERE (CT.[MoneyID] = @MoneyID A" +
