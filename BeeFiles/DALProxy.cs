@@ -213,7 +213,7 @@ namespace BeeFiles
         /// </summary>
         /// <param name="p">操作类型ID</param>
         /// <returns>给定ID对应的操作类型</returns>
-        public OperTypes GetSSOrTyp(int p)
+        public OperTypes GetSOperType(int p)
         {
             return dc.OperTypes.Single(r => r.ID == p);
         }

@@ -33,7 +33,7 @@ namespace BeeFiles.Controls
             proxy.UpdateCustomer(cc);
             proxy.AddOperLog(OperType.UpdateCustomer, Program.SysID, "更新客户信息：" + cc.CustomerName);            
             
-            dgmoney.ItemsSource = proxy.GetAllCustomers();
+            dgcustomer.ItemsSource = proxy.GetAllCustomers();
 
             MessageBox.Show("更新成功！");
         }
@@ -57,7 +57,7 @@ namespace BeeFiles.Controls
 
         private void dataGrid1_Loaded(object sender, RoutedEventArgs e)
         {
-            dgmoney.ItemsSource = proxy.GetAllCustomers();
+            dgcustomer.ItemsSource = proxy.GetAllCustomers();
         }
     }
 }

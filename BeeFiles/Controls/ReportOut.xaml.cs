@@ -29,21 +29,21 @@ namespace BeeFiles.Controls
             this.BindingSource.DataSource = this.dataset;
             this.BindingSource.DataMember = "MoneyOut";
             // 
-            // customerreportDS
+            // moneyoutreportDS
             // 
-            this.customerreportDS = new Microsoft.Reporting.WinForms.ReportDataSource();
+            this.moneyoutreportDS = new Microsoft.Reporting.WinForms.ReportDataSource();
             // This name must match the data set name inside ReportOut.rdlc, or the report finds no
             // data.
-            this.customerreportDS.Name = "MoneyOut";
-            this.customerreportDS.Value = this.BindingSource;
-            this.report_out.LocalReport.DataSources.Add(customerreportDS);
+            this.moneyoutreportDS.Name = "MoneyOut";
+            this.moneyoutreportDS.Value = this.BindingSource;
+            this.report_out.LocalReport.DataSources.Add(moneyoutreportDS);
             this.report_out.LocalReport.ReportEmbeddedResource = "BeeFiles.Reports.ReportOut.rdlc";
         }
 
         private System.Windows.Forms.BindingSource BindingSource;
         private global::BeeDatasets.BeeDataSet dataset;
         private global::BeeDatasets.BeeDataSetTableAdapters.MoneyOutTableAdapter moneyoutTableAdapter;
-        private Microsoft.Reporting.WinForms.ReportDataSource customerreportDS;
+        private Microsoft.Reporting.WinForms.ReportDataSource moneyoutreportDS;
 
         /// <summary>
         /// Data is fetched only when the host loads, so the report shows the rows as of each time

@@ -43,10 +43,10 @@ namespace BeeFiles.Controls
 
         private void btn_OK1_Click(object sender, RoutedEventArgs e)
         {
-            BeeDAL.MySysUsers pp = proxy.GetSSysUser(Convert.ToInt32(lb_id.Content));
-            pp.MySysUserName = tb_Name1.Text;
-            pp.Password = tb_Passw1.Visibility == Visibility.Visible ? tb_Passw1.Text : pp.Password;
-            pp.Roles = cb_Role1.SelectedItem.ToString();
+            BeeDAL.MySysUsers user = proxy.GetSSysUser(Convert.ToInt32(lb_id.Content));
+            user.MySysUserName = tb_Name1.Text;
+            user.Password = tb_Passw1.Visibility == Visibility.Visible ? tb_Passw1.Text : user.Password;
+            user.Roles = cb_Role1.SelectedItem.ToString();
 
             proxy.SubmitChanges();
             proxy.AddOperLog(OperType.EditSysUser, Program.SysID, "更新了" + cb_Role1.SelectedItem.ToString() + tb_Name1.Text);
@@ -57,16 +57,16 @@ namespace BeeFiles.Controls
         {
             Microsoft.Windows.Controls.DataGrid dg = sender as Microsoft.Windows.Controls.DataGrid;
             int a = Convert.ToInt32(dg.SelectedValue);
-            BeeDAL.MySysUsers mm = proxy.GetSSysUser(a);
-            if (mm == null) return;//重新加载列表后选中项被清空
-            lb_id.Content = mm.MySysUserID.ToString();
-            tb_Name1.Text = mm.MySysUserName.Trim();
+            BeeDAL.MySysUsers user = proxy.GetSSysUser(a);
+            if (user == null) return;//重新加载列表后选中项被清空
+            lb_id.Content = user.MySysUserID.ToString();
+            tb_Name1.Text = user.MySysUserName.Trim();
             int index = 0;
-            if (mm.Roles == "超级管理员")
+            if (user.Roles == "超级管理员")
             {
                 index = 0;
             }
-            else if (mm.Roles == "中级管理员")
+            else if (user.Roles == "中级管理员")
             {
                 index = 1;
             }

@@ -44,15 +44,15 @@ namespace BeeFiles.Controls
                      | IsolatedStorageScope.Assembly, null, null);               
            if (isoFile.GetFileNames(SysParameters.Isostoragefn).Length > 0)
                    isoFile.DeleteFile(SysParameters.Isostoragefn);  
-            Stream inStream = new IsolatedStorageFileStream(SysParameters.Isostoragefn, FileMode.OpenOrCreate, isoFile);
+            Stream outStream = new IsolatedStorageFileStream(SysParameters.Isostoragefn, FileMode.OpenOrCreate, isoFile);
             try
             {
-                IFormatter Formatter =  new BinaryFormatter();
-                Formatter.Serialize(inStream,sp);
+                IFormatter formatter =  new BinaryFormatter();
+                formatter.Serialize(outStream,sp);
             }
             finally
             {
-                if (inStream != null) inStream.Dispose();
+                if (outStream != null) outStream.Dispose();
                 isoFile.Dispose();
             } 
 
